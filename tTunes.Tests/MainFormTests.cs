@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -47,11 +48,9 @@ namespace tTunes.Tests
         [Fact]
         public void SongInfoFormSavesAnEditAndRefusesAYearThatIsNoNumber()
         {
-            string selection = Ui.CopySample();
-            using (MainForm main = new MainForm())
+            using (MainForm main = Ui.GetData())
             {
-                main.Show();
-                Ui.Get<ToolStripButton>(main, "GetData_ToolStripButton").PerformClick();
+                string selection = Environment.GetEnvironmentVariable("ITUNES_SELECTION");
                 ListView list = Ui.Get<ListView>(main, "LV_MP3");
 
                 SongInfoForm songInfo = OpenSongInfo(main, list, 1);
@@ -83,7 +82,7 @@ namespace tTunes.Tests
         static SongInfoForm OpenSongInfo(MainForm main, ListView list, int row)
         {
             list.Items[row].Focused = true;
-            Ui.Call(main, "LV_MP3_MouseDoubleClick", list, System.EventArgs.Empty);
+            Ui.Call(main, "LV_MP3_MouseDoubleClick", list, EventArgs.Empty);
             return Ui.Open<SongInfoForm>();
         }
     }

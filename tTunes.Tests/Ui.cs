@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -10,11 +11,32 @@ using Xunit;
 namespace tTunes.Tests
 {
     /// <summary>
-    /// Reaches the forms' private controls and handlers, and answers the modal boxes they open.
+    /// Reaches the forms' private controls and handlers, and answers the modal boxes they open. Before the
+    /// first test it starts the lyrics stand-in on a free loopback port with the sample's song list and
+    /// makes it every request's proxy, so no test reaches the real hosts.
     /// </summary>
     static class Ui
     {
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        static Ui()
+        {
+            LyricsServer.Server server = new LyricsServer.Server(Sample("songs.xml"));
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + server.Start(0));
+        }
+
+        /// <summary>
+        /// A file of stubs/sample in the checkout.
+        /// </summary>
+        public static string Sample(string name)
+        {
+            string folder = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(folder, "stubs", "sample")))
+            {
+                folder = Path.GetDirectoryName(folder.TrimEnd(Path.DirectorySeparatorChar));
+            }
+            return Path.Combine(folder, "stubs", "sample", name);
+        }
 
         public static T Get<T>(object owner, string field)
         {
@@ -32,25 +54,30 @@ namespace tTunes.Tests
         }
 
         /// <summary>
-        /// A copy of stubs/sample in a new temp folder, named by ITUNES_SELECTION; returns the selection file.
+        /// A copy of stubs/sample in a new temp folder, its selection named by ITUNES_SELECTION.
         /// </summary>
-        public static string CopySample()
+        static void CopySample()
         {
-            string sample = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(sample, "stubs", "sample")))
-            {
-                sample = Path.GetDirectoryName(sample.TrimEnd(Path.DirectorySeparatorChar));
-            }
-            sample = Path.Combine(sample, "stubs", "sample");
+            string sample = Path.GetDirectoryName(Sample("selection.txt"));
             string copy = Path.Combine(Path.GetTempPath(), "tTunes-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(copy);
             foreach (string file in Directory.GetFiles(sample))
             {
                 File.Copy(file, Path.Combine(copy, Path.GetFileName(file)));
             }
-            string selection = Path.Combine(copy, "selection.txt");
-            Environment.SetEnvironmentVariable("ITUNES_SELECTION", selection);
-            return selection;
+            Environment.SetEnvironmentVariable("ITUNES_SELECTION", Path.Combine(copy, "selection.txt"));
+        }
+
+        /// <summary>
+        /// The main window, shown as Program runs it, after 정보가져오기 on a fresh copy of the sample.
+        /// </summary>
+        public static MainForm GetData()
+        {
+            CopySample();
+            MainForm main = new MainForm();
+            main.Show();
+            Get<ToolStripButton>(main, "GetData_ToolStripButton").PerformClick();
+            return main;
         }
 
         /// <summary>

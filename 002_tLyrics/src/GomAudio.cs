@@ -72,8 +72,8 @@ namespace tLyrics
 		    this._CoverArt = readCoverData(xmlData);
 	   	    this._Lyrics = readLyricsData(xmlData);
 	   	    
-	   	    //no lyrics info, only read onlylyrics.
-		    if(utils.isEmpty(this._Lyrics)){
+	   	    //no lyrics info, only read onlylyrics (by file, so only with a path).
+		    if(utils.isEmpty(this._Lyrics) && !utils.isEmpty(this._FilePath)){
 		   	    xmlData = http.GET(makeSearchFileOnlyLyricsTag(this._FilePath));
 		        this._Lyrics = readOnlyLyricsData(xmlData);
 		    }
@@ -103,8 +103,8 @@ namespace tLyrics
 	    	
 	    	mp3.execute();
 	    	// This service is sent the lowercase hex digest of up to 102400 bytes after the ID3v2
-	    	// tag.
-	    	string md5 = utils.MD5Checksum(filepath, (int)mp3.headerSize + 1, _ReadSize);
+	    	// tag, and no file key without a path.
+	    	string md5 = utils.isEmpty(filepath) ? "" : utils.MD5Checksum(filepath, (int)mp3.headerSize + 1, _ReadSize);
 	    	md5 = md5.ToLower();
 	    	
 			string searchStr = "";
@@ -234,7 +234,7 @@ namespace tLyrics
 				for(int i=0, j=nodeList.Count;i<j;i++){
 					XmlNode node = nodeList.Item(i);
 					string imgUrl = node.Attributes["image"].Value;
-					byte[] imgByte = http.GETBinary(imgUrl, "", _ContentType, _UserAgent, _CodePage);
+					byte[] imgByte = http.GETBinary(imgUrl, _ContentType, _UserAgent, _CodePage);
 					System.IO.Stream stream = new MemoryStream(imgByte);
 					Cover[i] = Image.FromStream(stream);
 				}
