@@ -69,7 +69,7 @@ namespace tTunes.Tests
                 songInfo = OpenSongInfo(main, list, 1);
                 Ui.Get<TextBox>(songInfo, "textBox_Title").Text = "Other";
                 Ui.Get<TextBox>(songInfo, "textBox_Year").Text = "12a";
-                string message = Ui.AnswerMessageBox(() => Ui.Get<Button>(songInfo, "button_Save").PerformClick());
+                string message = Ui.Answer(() => Ui.Get<Button>(songInfo, "button_Save").PerformClick());
 
                 Assert.Contains("발매일", message);
                 Assert.Equal(before, File.ReadAllText(selection));

@@ -81,21 +81,30 @@ namespace tTunes.Tests
         }
 
         /// <summary>
-        /// Runs the action and closes the first message box it shows; returns that box's text, or null.
+        /// Runs the action and answers the first modal box it shows with the named button, or closes it;
+        /// returns that box's text, or null when none was shown.
         /// </summary>
-        public static string AnswerMessageBox(Action action)
+        public static string Answer(Action action, string button = null)
         {
             string text = null;
             using (Timer timer = new Timer { Interval = 50 })
             {
                 timer.Tick += (sender, e) =>
                 {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
                     if (box != null && text == null)
                     {
                         FieldInfo message = box.GetType().GetField("msgbox_text", Private);
                         text = message != null ? (string)message.GetValue(box) : box.Text;
-                        box.Close();
+                        Button answer = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text == button);
+                        if (answer != null)
+                        {
+                            answer.PerformClick();
+                        }
+                        else
+                        {
+                            box.Close();
+                        }
                     }
                 };
                 timer.Start();

@@ -145,9 +145,34 @@ namespace tTunes
             Application.Exit();
         }
 
+        /// <summary>
+        /// Writes each listed track's lyrics and first cover into a folder the user picks, as
+        /// "<artist> - <title>.txt" (UTF-8) and "<artist> - <title>.png".
+        /// </summary>
         private void Save_ToolStripButton_Click(object sender, EventArgs e)
         {
+            if (_SelectedTracks == null)
+            {
+                MessageBox.Show("선택된 노래가 없습니다.\n아이튠즈에서 노래를 먼저 선택해 주세요.");
+                return;
+            }
+            if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
+            {
+                for (int i = 0; i < _SelectedTracks.Count; i++)
+                {
+                    IITFileOrCDTrack iTrackInfo = (IITFileOrCDTrack)_SelectedTracks[i + 1];
+                    string savePath = System.IO.Path.Combine(folderBrowserDialog.SelectedPath, iTrackInfo.Artist + " - " + iTrackInfo.Name);
 
+                    if (!utils.isEmpty(iTrackInfo.Lyrics))
+                    {
+                        System.IO.File.WriteAllText(savePath + ".txt", iTrackInfo.Lyrics, System.Text.Encoding.UTF8);
+                    }
+                    if (iTrackInfo.Artwork.Count > 0)
+                    {
+                        getCoverArt(iTrackInfo.Artwork[1]).Save(savePath + ".png", System.Drawing.Imaging.ImageFormat.Png);
+                    }
+                }
+            }
         }
 
 
