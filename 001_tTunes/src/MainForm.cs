@@ -147,7 +147,7 @@ namespace tTunes
 
         /// <summary>
         /// Writes each listed track's lyrics and first cover into a folder the user picks, as
-        /// "<artist> - <title>.txt" (UTF-8) and "<artist> - <title>.png".
+        /// "artist - title.txt" (UTF-8) and "artist - title.png".
         /// </summary>
         private void Save_ToolStripButton_Click(object sender, EventArgs e)
         {
