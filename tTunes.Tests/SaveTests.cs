@@ -55,7 +55,7 @@ namespace tTunes.Tests
         }
 
         /// <summary>
-        /// The titles in the names of the folder's files, "<artist> - <title>.ext", in order.
+        /// The titles in the names of the folder's files, "artist - title.ext", in order.
         /// </summary>
         static string[] Titles(string folder, string pattern)
         {
