@@ -76,6 +76,10 @@ namespace tTunes.Tests
                 Assert.False(songInfo.IsDisposed);
                 Ui.Get<Button>(songInfo, "button_Close").PerformClick();
                 Assert.Equal("Morning Light", list.Items[1].SubItems[1].Text);
+
+                // A stream has no details to edit.
+                Assert.Null(OpenSongInfo(main, list, 5));
+                Assert.True(main.Enabled);
             }
         }
 

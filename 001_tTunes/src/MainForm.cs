@@ -98,7 +98,8 @@ namespace tTunes
             string tempPath = System.IO.Path.GetTempPath() + "\\artwork.tmp";
             iTrunesArtwork.SaveArtworkToFile(tempPath);
             System.IO.Stream imageStream = System.IO.File.Open(tempPath, System.IO.FileMode.Open);
-            System.Drawing.Image getArtwork = System.Drawing.Image.FromStream(imageStream);
+            // Copied into a bitmap of its own, since an image read from a stream needs that stream open.
+            System.Drawing.Image getArtwork = new System.Drawing.Bitmap(System.Drawing.Image.FromStream(imageStream));
             imageStream.Close();
 
             return getArtwork;
@@ -160,7 +161,11 @@ namespace tTunes
             {
                 for (int i = 0; i < _SelectedTracks.Count; i++)
                 {
-                    IITFileOrCDTrack iTrackInfo = (IITFileOrCDTrack)_SelectedTracks[i + 1];
+                    IITFileOrCDTrack iTrackInfo = _SelectedTracks[i + 1] as IITFileOrCDTrack;
+                    if (iTrackInfo == null)
+                    {
+                        continue;
+                    }
                     string savePath = System.IO.Path.Combine(folderBrowserDialog.SelectedPath, iTrackInfo.Artist + " - " + iTrackInfo.Name);
 
                     if (!utils.isEmpty(iTrackInfo.Lyrics))
@@ -199,7 +204,15 @@ namespace tTunes
                 {
                     // iTunes collections are 1-based, so ListView row i maps to track i + 1; the
                     // double-click handler relies on the same offset.
-                    IITFileOrCDTrack iTrackInfo = (IITFileOrCDTrack)SelectedTracks[i + 1];
+                    IITFileOrCDTrack iTrackInfo = SelectedTracks[i + 1] as IITFileOrCDTrack;
+                    if (iTrackInfo == null)
+                    {
+                        // A stream or URL track has no file to tag: it keeps its row and its image
+                        // slot, so the rows after it stay aligned.
+                        ArtworkimageList.Images.Add(global::tTunes.Properties.Resources.noArtwork);
+                        LV_MP3.Items.Add(new ListViewItem(new string[] { "", SelectedTracks[i + 1].Name }, i));
+                        continue;
+                    }
                     bool isSaveNow = false;
 
                     // Field clearing only happens on a resync run and only when the master switch
@@ -327,7 +340,7 @@ namespace tTunes
                             if (isGetArtwork)
                             {
                                 isSaveNow = true;
-                                iTrackInfo.AddArtworkFromFile(saveImage(CoverArt));
+                                tempArtwork.SetArtworkFromFile(saveImage(CoverArt));
                                 iTrackInfo.UpdateInfoFromFile();
 
                             }
@@ -415,9 +428,9 @@ namespace tTunes
             if (_SelectedTracks != null)
             {
                 ListView SelectedItem = (ListView)sender;
-                // Guards against a focused row beyond the stored collection; FocusedItem is
-                // assumed non-null here.
-                if (_SelectedTracks.Count >= SelectedItem.FocusedItem.Index + 1)
+                // Guards against a focused row beyond the stored collection and against a stream
+                // track, which has no details to edit; FocusedItem is assumed non-null here.
+                if (_SelectedTracks.Count >= SelectedItem.FocusedItem.Index + 1 && _SelectedTracks[SelectedItem.FocusedItem.Index + 1] is IITFileOrCDTrack)
                 {
                     IITFileOrCDTrack iTrackInfo = (IITFileOrCDTrack)_SelectedTracks[SelectedItem.FocusedItem.Index + 1];
                     SongInfoForm songInfoForm = new SongInfoForm(this, iTrackInfo);

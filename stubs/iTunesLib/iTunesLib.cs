@@ -5,6 +5,7 @@
 //   Location Name Artist Album TrackNumber DiscNumber Year AlbumArtist Grouping Composer Comment Genre Lyrics [cover ...]
 // where "\n", "\r", "\t" and "\\" stand for a line break, a tab and a backslash, Location and the covers
 // are paths relative to the file, and a cover that iTunes downloaded itself is marked with a leading '*'.
+// A track whose Location is an http(s) URL is a stream, which iTunes hands out as an IITURLTrack.
 // Every change is written back to the file at once, the way iTunes writes into the song.
 using System;
 using System.Collections.Generic;
@@ -39,17 +40,18 @@ namespace iTunesLib
         internal readonly string file;
         internal readonly string folder;
         private readonly List<string> comments = new List<string>();
-        private readonly List<IITFileOrCDTrack> tracks = new List<IITFileOrCDTrack>();
+        private readonly List<IITTrack> tracks = new List<IITTrack>();
 
         internal IITTrackCollection(string file)
         {
             this.file = file;
             folder = Path.GetDirectoryName(file);
             comments.AddRange(File.ReadAllLines(file).Where(line => line.StartsWith("#")));
-            int count = ReadTracks().Count;
-            for (int i = 0; i < count; i++)
+            List<string[]> lines = ReadTracks();
+            for (int i = 0; i < lines.Count; i++)
             {
-                tracks.Add(new IITFileOrCDTrack(this, i));
+                bool url = lines[i][0].StartsWith("http://") || lines[i][0].StartsWith("https://");
+                tracks.Add(url ? (IITTrack)new IITURLTrack(lines[i]) : new IITFileOrCDTrack(this, i));
             }
         }
 
@@ -61,7 +63,7 @@ namespace iTunesLib
         /// <summary>
         /// 1-based, as iTunes collections are.
         /// </summary>
-        public IITFileOrCDTrack this[int index]
+        public IITTrack this[int index]
         {
             get { return tracks[index - 1]; }
         }
@@ -75,7 +77,7 @@ namespace iTunesLib
 
         internal void Save()
         {
-            IEnumerable<string> lines = tracks.Select(track => string.Join("\t", track.Fields().Select(Escape)));
+            IEnumerable<string> lines = tracks.Select(track => string.Join("\t", ((track as IITFileOrCDTrack)?.Fields() ?? ((IITURLTrack)track).Fields).Select(Escape)));
             File.WriteAllLines(file, comments.Concat(lines), new UTF8Encoding(false));
         }
 
@@ -103,10 +105,33 @@ namespace iTunesLib
         }
     }
 
-    public class IITFileOrCDTrack
+    public interface IITTrack
+    {
+        string Name { get; }
+    }
+
+    /// <summary>
+    /// A stream: it has no file, so none of a file track's tags, lyrics or covers.
+    /// </summary>
+    public class IITURLTrack : IITTrack
+    {
+        internal IITURLTrack(string[] fields)
+        {
+            Fields = fields;
+        }
+
+        internal string[] Fields { get; private set; }
+
+        public string Name
+        {
+            get { return Fields.Length > 1 ? Fields[1] : ""; }
+        }
+    }
+
+    public class IITFileOrCDTrack : IITTrack
     {
         private const int FieldCount = 13;
-        private readonly IITTrackCollection selection;
+        internal readonly IITTrackCollection selection;
         private readonly int index;
         private string[] fields;
         private List<IITArtwork> covers;
@@ -149,6 +174,24 @@ namespace iTunesLib
         /// </summary>
         public void AddArtworkFromFile(string filePath)
         {
+            covers.Add(new IITArtwork(this, covers.Count, Copy(filePath)));
+            selection.Save();
+        }
+
+        /// <summary>
+        /// Replaces the cover at the position with a copy of the image.
+        /// </summary>
+        internal void SetArtwork(int position, string filePath)
+        {
+            covers[position] = new IITArtwork(this, position, Copy(filePath));
+            selection.Save();
+        }
+
+        /// <summary>
+        /// A copy of the image beside the selection file, under a new name.
+        /// </summary>
+        private string Copy(string filePath)
+        {
             int number = covers.Count + 1;
             string copy;
             while (File.Exists(copy = Path.Combine(selection.folder, "artwork" + (index + 1) + "-" + number + Path.GetExtension(filePath))))
@@ -156,8 +199,7 @@ namespace iTunesLib
                 number++;
             }
             File.Copy(filePath, copy);
-            covers.Add(new IITArtwork(selection.folder, Path.GetFileName(copy)));
-            selection.Save();
+            return Path.GetFileName(copy);
         }
 
         /// <summary>
@@ -167,7 +209,7 @@ namespace iTunesLib
         {
             string[] line = selection.ReadTracks()[index];
             fields = line.Concat(Enumerable.Repeat("", FieldCount)).Take(FieldCount).ToArray();
-            covers = line.Skip(FieldCount).Where(cover => cover.Length > 0).Select(cover => new IITArtwork(selection.folder, cover)).ToList();
+            covers = line.Skip(FieldCount).Where(cover => cover.Length > 0).Select((cover, position) => new IITArtwork(this, position, cover)).ToList();
         }
 
         internal IEnumerable<string> Fields()
@@ -212,11 +254,13 @@ namespace iTunesLib
 
     public class IITArtwork
     {
-        private readonly string folder;
+        private readonly IITFileOrCDTrack track;
+        private readonly int position;
 
-        internal IITArtwork(string folder, string entry)
+        internal IITArtwork(IITFileOrCDTrack track, int position, string entry)
         {
-            this.folder = folder;
+            this.track = track;
+            this.position = position;
             Entry = entry;
         }
 
@@ -229,7 +273,15 @@ namespace iTunesLib
 
         public void SaveArtworkToFile(string filePath)
         {
-            File.Copy(Path.Combine(folder, Entry.TrimStart('*')), filePath, true);
+            File.Copy(Path.Combine(track.selection.folder, Entry.TrimStart('*')), filePath, true);
+        }
+
+        /// <summary>
+        /// Replaces this cover in its track; the new one is no longer marked as downloaded.
+        /// </summary>
+        public void SetArtworkFromFile(string filePath)
+        {
+            track.SetArtwork(position, filePath);
         }
     }
 }
