@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using tLyrics;
@@ -32,6 +33,16 @@ namespace tTunes.Tests
             Lyrics lyrics = new Lyrics("봄날", "가나다 밴드", "첫 번째 이야기");
             Assert.Equal(new[] { Spring, Spring }, lyrics.getLyrics(false));
             Assert.Equal(300, lyrics.getCoverArt(false).Single().Width);
+
+            // An ampersand in a name reaches both services as part of it; a listed cover that is gone
+            // is left out.
+            lyrics = new Lyrics("Sunday", "Cats & Dogs", "");
+            Assert.Equal(new[] { "Sunday morning, nothing to do", "Sunday morning, nothing to do" }, lyrics.getLyrics(false));
+            Assert.Empty(lyrics.getCoverArt(false));
+
+            // A tag search reply that is no XML gives no covers.
+            object gomAudio = Activator.CreateInstance(typeof(Lyrics).Assembly.GetType("tLyrics.GomAudio"), "봄날", "가나다 밴드", "");
+            Assert.Null(Ui.Call(gomAudio, "readCoverData", "Service unavailable"));
         }
 
         [Fact]
@@ -54,6 +65,8 @@ namespace tTunes.Tests
             mp3 = new mp3info(untagged);
             mp3.execute();
             Assert.Equal(0UL, mp3.headerSize);
+            // The file is no longer held open.
+            File.WriteAllBytes(untagged, audio);
             Assert.Equal(utils.MD5(audio), utils.MD5Checksum(untagged, (int)mp3.headerSize + 1, 102400));
         }
     }

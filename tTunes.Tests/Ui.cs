@@ -43,9 +43,9 @@ namespace tTunes.Tests
             return (T)owner.GetType().GetField(field, Private).GetValue(owner);
         }
 
-        public static void Call(object owner, string method, params object[] args)
+        public static object Call(object owner, string method, params object[] args)
         {
-            owner.GetType().GetMethod(method, Private).Invoke(owner, args);
+            return owner.GetType().GetMethod(method, Private).Invoke(owner, args);
         }
 
         public static T Open<T>() where T : Form

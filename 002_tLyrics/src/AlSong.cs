@@ -1,4 +1,5 @@
 using System;
+using System.Security;
 
 namespace tLyrics
 {
@@ -93,8 +94,8 @@ namespace tLyrics
 			SoapMsg += "<SOAP-ENV:Body>";
 			SoapMsg += "<ns1:GetResembleLyric2>";
 			SoapMsg += "<ns1:stQuery>";
-			SoapMsg += "<ns1:strTitle>" + title + "</ns1:strTitle>";
-			SoapMsg += "<ns1:strArtistName>" + artist + "</ns1:strArtistName>";
+			SoapMsg += "<ns1:strTitle>" + SecurityElement.Escape(title) + "</ns1:strTitle>";
+			SoapMsg += "<ns1:strArtistName>" + SecurityElement.Escape(artist) + "</ns1:strArtistName>";
 			SoapMsg += "<ns1:nCurPage>0</ns1:nCurPage>";
 			SoapMsg += "</ns1:stQuery>";
 			SoapMsg += "</ns1:GetResembleLyric2>";

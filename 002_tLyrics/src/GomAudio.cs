@@ -109,10 +109,10 @@ namespace tLyrics
 	    	
 			string searchStr = "";
 			searchStr = "/xml/xml_searchtag.php";
-			searchStr += "?title=" + this._Title;
-			searchStr += "&album=" + this._Album;
-			searchStr += "&artist=" + this._Artist;
-			searchStr += "&file_name=" + filename;
+			searchStr += "?title=" + Uri.EscapeDataString(this._Title);
+			searchStr += "&album=" + Uri.EscapeDataString(this._Album);
+			searchStr += "&artist=" + Uri.EscapeDataString(this._Artist);
+			searchStr += "&file_name=" + Uri.EscapeDataString(filename);
 			//lyric sync info : not use
 			searchStr += "&searchkey=";
 			searchStr += "&file_key=" + md5;
@@ -133,10 +133,10 @@ namespace tLyrics
 			searchStr += "/cgi-bin/lyrics.cgi";
 			searchStr += "?cmd=find_get_lyrics";
 			searchStr += "&file_key=" + md5;
-			searchStr += "&file_name=" + filename;
-			searchStr += "&title=" + this._Title;
-			searchStr += "&artist=" + this._Artist;
-			searchStr += "&album=" + this._Album;
+			searchStr += "&file_name=" + Uri.EscapeDataString(filename);
+			searchStr += "&title=" + Uri.EscapeDataString(this._Title);
+			searchStr += "&artist=" + Uri.EscapeDataString(this._Artist);
+			searchStr += "&album=" + Uri.EscapeDataString(this._Album);
 			searchStr += "&from=gomaudio_local";
 			return searchStr;
 		}
@@ -181,8 +181,8 @@ namespace tLyrics
 			// "<?" and the text after the first "?>".
 			string xmlStr = xmlData.Trim();
 			xmlData = "<?xml version=\"1.0\" encoding=\"EUC-KR\"?>";
-			// Returns null when the reply has no "<?", and also when "<?" sits at position 0.
-			if(xmlStr.IndexOf("<?") > 0){
+			// Returns null when the reply has no "<?".
+			if(xmlStr.IndexOf("<?") >= 0){
 				xmlData += xmlStr.Substring(0,xmlStr.IndexOf("<?"));
 				xmlData += xmlStr.Substring(xmlStr.IndexOf("?>")+2);
 			}
@@ -216,8 +216,8 @@ namespace tLyrics
 		}
 		/// <summary>
 		/// Each item's image attribute is taken as a path on the image host, and each item causes
-		/// one download. Unlike the lyrics readers, this method does not catch XmlException, so the
-		/// exception reaches the caller.
+		/// one download; an image that cannot be downloaded is left out. A reply that is no XML gives
+		/// null, as in the lyrics readers.
 		/// </summary>
 		Image[] readCoverData(string xmlData)
 		{
@@ -226,7 +226,13 @@ namespace tLyrics
 			}
 			XmlDocument xmlDoc = new XmlDocument();
 			xmlDoc.XmlResolver = null;
-			xmlDoc.LoadXml(xmlData);
+			try{
+				xmlDoc.LoadXml(xmlData.Trim());
+			}
+			catch(XmlException xe){
+		        Console.WriteLine( xe.Message );
+				return null;
+			}
 			XmlNodeList nodeList = xmlDoc.GetElementsByTagName("item");
 			if(nodeList.Count > 0){
 				Image[] Cover = new Image[nodeList.Count];
@@ -235,10 +241,13 @@ namespace tLyrics
 					XmlNode node = nodeList.Item(i);
 					string imgUrl = node.Attributes["image"].Value;
 					byte[] imgByte = http.GETBinary(imgUrl, _ContentType, _UserAgent, _CodePage);
+					if(imgByte == null){
+						continue;
+					}
 					System.IO.Stream stream = new MemoryStream(imgByte);
 					Cover[i] = Image.FromStream(stream);
 				}
-				return Cover;
+				return Array.FindAll(Cover, image => image != null);
 			}
 			return null;
 		}

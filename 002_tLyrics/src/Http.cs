@@ -111,6 +111,9 @@ namespace tLyrics
 		    catch(WebException eh){
 		        Console.WriteLine( eh.Message );
 		        responseData = null;
+		        // An error status carries a response that holds its connection until closed.
+		        if(eh.Response != null)
+		        	eh.Response.Close();
 		    }
 		    catch(ObjectDisposedException eo){
 		        Console.WriteLine( eo.Message );
@@ -175,6 +178,8 @@ namespace tLyrics
 		    catch(WebException eh){
 		        Console.WriteLine( eh.Message );
 		        responseData = null;
+		        if(eh.Response != null)
+		        	eh.Response.Close();
 		    }
 		    catch(ObjectDisposedException eo){
 		        Console.WriteLine( eo.Message );
@@ -244,6 +249,8 @@ namespace tLyrics
 		    catch(WebException eh){
 		        Console.WriteLine( eh.Message );
 		        result = null;
+		        if(eh.Response != null)
+		        	eh.Response.Close();
 		    }
 		    catch(ObjectDisposedException eo){
 		        Console.WriteLine( eo.Message );

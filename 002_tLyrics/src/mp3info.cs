@@ -41,6 +41,7 @@ namespace tLyrics
             string tag = new string(br.ReadChars(3));
             if(!tag.Equals("ID3")){
 				this.hasID3v1 = false;
+				br.Close();
 				return;
             }
 			this.hasID3v2 = true;

@@ -121,11 +121,26 @@ namespace LyricsServer
                 read += stream.Read(body, read, body.Length - read);
             }
             Uri url = new Uri(request[1].StartsWith("/") ? "http://" + header("Host") + request[1] : request[1]);
-            string contentType;
-            byte[] reply = Answer(request[0], url, Encoding.UTF8.GetString(body), out contentType);
-            Console.WriteLine("{0} {1} -> {2}", request[0], url, reply == null ? "404" : reply.Length + " bytes");
-            string status = reply == null ? "404 Not Found" : "200 OK";
-            reply = reply ?? new byte[0];
+            string contentType = "text/plain";
+            string status = "200 OK";
+            byte[] reply;
+            try
+            {
+                reply = Answer(request[0], url, Encoding.UTF8.GetString(body), out contentType);
+            }
+            catch (XmlException)
+            {
+                // A request body that is no XML, as a SOAP service answers it.
+                status = "500 Internal Server Error";
+                reply = null;
+            }
+            if (reply == null && status == "200 OK")
+            {
+                status = "404 Not Found";
+            }
+            Console.WriteLine("{0} {1} -> {2}", request[0], url, reply == null ? status : reply.Length + " bytes");
+            // An error page, as web servers send one, which the client must read or close.
+            reply = reply ?? Encoding.ASCII.GetBytes(status);
             Write(stream, Encoding.ASCII.GetBytes("HTTP/1.1 " + status + "\r\nContent-Type: " + contentType + "\r\nContent-Length: " + reply.Length + "\r\nConnection: close\r\n\r\n"));
             Write(stream, reply);
         }
@@ -158,8 +173,8 @@ namespace LyricsServer
             }
             if (url.Host == "newlyrics.gomtv.com" && url.AbsolutePath == "/cgi-bin/lyrics.cgi" && value("cmd") == "find_get_lyrics")
             {
-                // The client keeps the text before the "<?" and after the "?>" and reads one <sync> a line.
-                StringBuilder xml = new StringBuilder("<lyrics_reply><?xml version=\"1.0\" encoding=\"EUC-KR\"?>");
+                // The client reads one <sync> a line.
+                StringBuilder xml = new StringBuilder("<?xml version=\"1.0\" encoding=\"EUC-KR\"?><lyrics_reply>");
                 foreach (Song song in songs.Where(song => song.FileKey != null && song.FileKey == value("file_key")).Take(1))
                 {
                     string[] lines = song.Lyrics.Split('\n');
@@ -175,7 +190,7 @@ namespace LyricsServer
                 int index;
                 string name = Path.GetFileNameWithoutExtension(url.AbsolutePath);
                 contentType = "image/" + Path.GetExtension(url.AbsolutePath).TrimStart('.');
-                return int.TryParse(name, out index) && index < songs.Count && songs[index].Cover != null ? File.ReadAllBytes(songs[index].Cover) : null;
+                return int.TryParse(name, out index) && index < songs.Count && File.Exists(songs[index].Cover ?? "") ? File.ReadAllBytes(songs[index].Cover) : null;
             }
             if (url.Host == "lyrics.alsong.co.kr" && url.AbsolutePath == "/alsongwebservice/service1.asmx" && method == "POST")
             {
