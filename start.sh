@@ -11,4 +11,4 @@ echo "selection: $selection_dir/selection.txt"
 port=${LYRICS_PORT:-8631}
 mono stubs/LyricsServer/bin/Debug/net48/LyricsServer.exe "$selection_dir/songs.xml" "$port" &
 trap "kill $!" EXIT
-ITUNES_SELECTION="$selection_dir/selection.txt" http_proxy="http://127.0.0.1:$port" mono 001_tTunes/bin/Debug/net48/tTunes.exe
+ITUNES_SELECTION="$selection_dir/selection.txt" http_proxy="http://127.0.0.1:$port" mono tTunes/bin/Debug/net48/tTunes.exe
