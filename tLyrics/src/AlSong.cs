@@ -82,7 +82,7 @@ namespace tLyrics
 		    if(reSync || !this._isSync){
 		        this.execute();
 		    }
-			return (string[])this._Lyrics;
+			return this._Lyrics;
 		}
 	    string makeSearchNameTag(string title, string artist, string album)
 	    {

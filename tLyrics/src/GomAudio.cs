@@ -84,14 +84,14 @@ namespace tLyrics
 		    if(reSync || !this._isSync){
 		        this.execute(reSync);
 		    }
-			return (string[])this._Lyrics;
+			return this._Lyrics;
 		}
 		public Image[] getCoverArt(bool reSync)
 		{
 		    if(reSync || !this._isSync){
 		        this.execute(reSync);
 		    }
-			return (Image[])this._CoverArt;
+			return this._CoverArt;
 		}
 		string makeSearchFileTag(string filepath)
 		{

@@ -49,15 +49,13 @@ namespace tLyrics
 			br.ReadBytes(3);
 		    char[] size = br.ReadChars(4);
 		    int[] size2 = new int[4];
-		    ulong headerSize = 0;
 		    size2[3] = size[3] | ((size[2] & 0x01) << 7);
 		    size2[2] = (size[2] >> 1) & 0x3F | ((size[1] & 0x03) << 6);
 		    size2[1] = (size[1] >> 2) & 0x1F | ((size[0] & 0x07) << 5);
 		    size2[0] = (size[0] >> 3) & 0x0F;
 		    // Adds 10 for the tag header itself, so headerSize is the byte offset where the tag
 		    // ends.
-		    headerSize =  (ulong)(10 +(size2[3]<<0) + (size2[2]<<8) + (size2[1]<<16) + (size2[0]<<24));
-	        this.headerSize = headerSize;
+		    this.headerSize =  (ulong)(10 +(size2[3]<<0) + (size2[2]<<8) + (size2[1]<<16) + (size2[0]<<24));
 		    fs.Close();
 		    br.Close();
 		}
