@@ -44,7 +44,7 @@ namespace tTunes.Tests
                 // Once fetched, the selection is no longer what iTunes hands out: 바로 적용 must use the stored one.
                 Environment.SetEnvironmentVariable("ITUNES_SELECTION", null);
 
-                Apply(main, "checkBox_LyricsOverwrite", "checkBox_CoverLaegeOverwrite", "checkBox_DeleteInfo", "checkBox_DeleteAlbumArtist", "checkBox_DeleteGenre");
+                Apply(main, "checkBox_LyricsOverwrite", "checkBox_CoverLargeOverwrite", "checkBox_DeleteInfo", "checkBox_DeleteAlbumArtist", "checkBox_DeleteGenre");
                 Func<int, IITFileOrCDTrack> tracks = Tracks(Ui.Get<IITTrackCollection>(main, "_SelectedTracks"));
                 Assert.Equal("가져옴", Ui.Get<ListView>(main, "LV_MP3").Items[2].SubItems[7].Text);
                 Assert.StartsWith("바다가 부르는 소리", tracks(3).Lyrics);

@@ -85,15 +85,15 @@ namespace tLyrics
 		}
 	    #region File Method
 	    /// <summary>
-	    /// startPosition is 1-based. If the file ends before lenght bytes, ReadBytes returns fewer
+	    /// startPosition is 1-based. If the file ends before length bytes, ReadBytes returns fewer
 	    /// bytes and only those are hashed.
 	    /// </summary>
-	    public string MD5Checksum(string filename, int startPosition, int lenght)
+	    public string MD5Checksum(string filename, int startPosition, int length)
 		{
 	        FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read);
             BinaryReader br = new BinaryReader(fs);
 			br.ReadBytes(startPosition - 1);
-			byte[] retBytes = br.ReadBytes(lenght);
+			byte[] retBytes = br.ReadBytes(length);
 			br.Close();
 	        fs.Close();
 			return MD5(retBytes);

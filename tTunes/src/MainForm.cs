@@ -93,10 +93,10 @@ namespace tTunes
         /// Writes the cover to a fixed temp file and reads it back into an image. Every call reuses
         /// the same path, so each call overwrites the previous file.
         /// </summary>
-        private Image getCoverArt(IITArtwork iTrunesArtwork)
+        private Image getCoverArt(IITArtwork iTunesArtwork)
         {
             string tempPath = System.IO.Path.GetTempPath() + "\\artwork.tmp";
-            iTrunesArtwork.SaveArtworkToFile(tempPath);
+            iTunesArtwork.SaveArtworkToFile(tempPath);
             System.IO.Stream imageStream = System.IO.File.Open(tempPath, System.IO.FileMode.Open);
             // Copied into a bitmap of its own, since an image read from a stream needs that stream open.
             System.Drawing.Image getArtwork = new System.Drawing.Bitmap(System.Drawing.Image.FromStream(imageStream));

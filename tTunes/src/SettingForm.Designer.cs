@@ -18,7 +18,7 @@ namespace tTunes
             this.checkBox_Lyrics = new System.Windows.Forms.CheckBox();
             this.checkBox_LyricsOverwrite = new System.Windows.Forms.CheckBox();
             this.checkBox_CoverGet = new System.Windows.Forms.CheckBox();
-            this.checkBox_CoverLaegeOverwrite = new System.Windows.Forms.CheckBox();
+            this.checkBox_CoverLargeOverwrite = new System.Windows.Forms.CheckBox();
             this.checkBox_CoverDownloadOverwrite = new System.Windows.Forms.CheckBox();
             this.checkBox_DeleteAlbumArtist = new System.Windows.Forms.CheckBox();
             this.checkBox_DeleteGenre = new System.Windows.Forms.CheckBox();
@@ -65,16 +65,16 @@ namespace tTunes
             this.checkBox_CoverGet.UseVisualStyleBackColor = true;
             this.checkBox_CoverGet.CheckedChanged += new System.EventHandler(this.checkBox_CoverGet_CheckedChanged);
             // 
-            // checkBox_CoverLaegeOverwrite
+            // checkBox_CoverLargeOverwrite
             // 
-            this.checkBox_CoverLaegeOverwrite.AutoSize = true;
-            this.checkBox_CoverLaegeOverwrite.Location = new System.Drawing.Point(31, 81);
-            this.checkBox_CoverLaegeOverwrite.Name = "checkBox_CoverLaegeOverwrite";
-            this.checkBox_CoverLaegeOverwrite.Size = new System.Drawing.Size(295, 16);
-            this.checkBox_CoverLaegeOverwrite.TabIndex = 4;
-            this.checkBox_CoverLaegeOverwrite.Text = "Overwrite - 현재 이미지보다 큰 경우 덮어 씁니다.";
-            this.checkBox_CoverLaegeOverwrite.UseVisualStyleBackColor = true;
-            this.checkBox_CoverLaegeOverwrite.CheckedChanged += new System.EventHandler(this.checkBox_CoverLaegeOverwrite_CheckedChanged);
+            this.checkBox_CoverLargeOverwrite.AutoSize = true;
+            this.checkBox_CoverLargeOverwrite.Location = new System.Drawing.Point(31, 81);
+            this.checkBox_CoverLargeOverwrite.Name = "checkBox_CoverLargeOverwrite";
+            this.checkBox_CoverLargeOverwrite.Size = new System.Drawing.Size(295, 16);
+            this.checkBox_CoverLargeOverwrite.TabIndex = 4;
+            this.checkBox_CoverLargeOverwrite.Text = "Overwrite - 현재 이미지보다 큰 경우 덮어 씁니다.";
+            this.checkBox_CoverLargeOverwrite.UseVisualStyleBackColor = true;
+            this.checkBox_CoverLargeOverwrite.CheckedChanged += new System.EventHandler(this.checkBox_CoverLargeOverwrite_CheckedChanged);
             // 
             // checkBox_CoverDownloadOverwrite
             // 
@@ -193,7 +193,7 @@ namespace tTunes
             this.Controls.Add(this.checkBox_DeleteGenre);
             this.Controls.Add(this.checkBox_DeleteAlbumArtist);
             this.Controls.Add(this.checkBox_CoverDownloadOverwrite);
-            this.Controls.Add(this.checkBox_CoverLaegeOverwrite);
+            this.Controls.Add(this.checkBox_CoverLargeOverwrite);
             this.Controls.Add(this.checkBox_CoverGet);
             this.Controls.Add(this.checkBox_LyricsOverwrite);
             this.Controls.Add(this.checkBox_Lyrics);
@@ -209,7 +209,7 @@ namespace tTunes
         private System.Windows.Forms.CheckBox checkBox_Lyrics;
         private System.Windows.Forms.CheckBox checkBox_LyricsOverwrite;
         private System.Windows.Forms.CheckBox checkBox_CoverGet;
-        private System.Windows.Forms.CheckBox checkBox_CoverLaegeOverwrite;
+        private System.Windows.Forms.CheckBox checkBox_CoverLargeOverwrite;
         private System.Windows.Forms.CheckBox checkBox_CoverDownloadOverwrite;
         private System.Windows.Forms.CheckBox checkBox_DeleteAlbumArtist;
         private System.Windows.Forms.CheckBox checkBox_DeleteGenre;

@@ -31,9 +31,9 @@ namespace tTunes
             checkBox_LyricsOverwrite.Enabled = checkBox_Lyrics.Checked;
 
             checkBox_CoverGet.Checked = MainForm._isCoverGet;
-            checkBox_CoverLaegeOverwrite.Checked = MainForm._isCoverOverwrite;
+            checkBox_CoverLargeOverwrite.Checked = MainForm._isCoverOverwrite;
             checkBox_CoverDownloadOverwrite.Checked = MainForm._isCoverDownloadOverwrite;
-            checkBox_CoverLaegeOverwrite.Enabled = checkBox_CoverGet.Checked;
+            checkBox_CoverLargeOverwrite.Enabled = checkBox_CoverGet.Checked;
             checkBox_CoverDownloadOverwrite.Enabled = checkBox_CoverGet.Checked;
 
             checkBox_DeleteInfo.Checked = MainForm._isDeleteInfo;
@@ -97,9 +97,9 @@ namespace tTunes
             InitializeUI();
         }
 
-        private void checkBox_CoverLaegeOverwrite_CheckedChanged(object sender, EventArgs e)
+        private void checkBox_CoverLargeOverwrite_CheckedChanged(object sender, EventArgs e)
         {
-            MainForm._isCoverOverwrite = checkBox_CoverLaegeOverwrite.Checked;
+            MainForm._isCoverOverwrite = checkBox_CoverLargeOverwrite.Checked;
         }
 
         private void checkBox_CoverDownloadOverwrite_CheckedChanged(object sender, EventArgs e)
